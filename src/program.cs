@@ -13,6 +13,8 @@ internal sealed class _SmallBasicProgram
 	private static Primitive number;
 	private static Primitive remainder;
 	
+	static void Main() => _Main();
+
 	internal static void _Main()
 	{
 		Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();
