@@ -43,7 +43,7 @@ namespace Microsoft.SmallBasic.Library
 			return value.text == "True";
 		}
 
-		internal static bool TryNumber(Primitive value, out double number)
+		private static bool TryNumber(Primitive value, out double number)
 		{
 			return double.TryParse(value.text, NumberStyles.Float, null, out number);
 		}
